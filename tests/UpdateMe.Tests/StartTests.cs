@@ -1,0 +1,39 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using UpdateMe;
+using Xunit;
+
+namespace UpdateMeTests
+{
+    public class StartTests
+    {
+        static readonly string[] rows = { "N1|< NEWSFLASH > |Release 9.3||||Out now|" };
+
+        [Fact]
+        public void Start_ShowsToolAndVersion_AndWritesConfigHeaderAndDate()
+        {
+            Ui.SetEntry(Ui.Site(rows));
+            File.Delete(Ui.Config);
+            Ui.Run(() =>
+            {
+                UpdateMe.UpdateMe window = Ui.Start();
+                Assert.Equal("InPower Pro , Engineering Tool  Version: 9.2  currently installed on the machine...",
+                    Ui.Get<Label>(window, "lbl_InPowerRelatedInformation").Text);
+                Assert.Equal("Update Manager - V" + Global_Class.m_StrUpdateManagerVersion, window.Text);
+                Assert.Equal(new[] { "; Update Manager settings", "[Settings]", "LastLaunchDate=" + DateTime.Now.ToString("yyyy-MM-dd"),
+                    "LaunchFrequency=Weekly", "[IgnoredIDs]" }, File.ReadAllLines(Ui.Config));
+                Assert.Equal(new[] { "1:  Release 9.3: Out now" }, Ui.Items(window, "CLB_BroadcastList"));
+            }, "LaunchUpdateManagerFromMenu");
+        }
+
+        [Fact]
+        public void Start_WithoutEntry_SaysNoApplicationFound()
+        {
+            Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\ETools", false);
+            Ui.Run(() => new UpdateMe.UpdateMe());
+            Assert.Contains(Global_Class.E_Msg_FoundNoInPowerApp, Ui.Messages);
+        }
+    }
+}
