@@ -880,6 +880,8 @@ namespace UpdateMe
             downloadsoftwarelist = new List<string>();
             installsoftwarelist = new List<string>();
             _items = new List<string>();
+            _lstBroadcastList = new List<string>();
+            _lstUpdateList = new List<string>();
 
 
             // Clear contain before new Thred

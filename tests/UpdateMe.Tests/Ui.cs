@@ -100,7 +100,7 @@ namespace UpdateMeTests
             Stopwatch watch = Stopwatch.StartNew();
             while (!done())
             {
-                if (watch.Elapsed.TotalSeconds > 30) throw new TimeoutException(string.Join(" | ", Messages) + " forms=" + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
+                if (watch.Elapsed.TotalSeconds > 30) throw new TimeoutException(string.Join(" | ", Messages) + " modal=" + string.Join(",", Application.OpenForms.Cast<Form>().Where(f => f.Modal).Select(f => f.GetType().Name)) + " forms=" + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
