@@ -90,7 +90,7 @@ namespace UpdateMe
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "DorviMex_App_LaunchFrequency";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Launch Frequency";
             this.ResumeLayout(false);
             this.PerformLayout();

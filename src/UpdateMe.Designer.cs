@@ -49,6 +49,7 @@ namespace UpdateMe
             this.Lbl_progressBarInfo = new System.Windows.Forms.Label();
             this.lblProgressBarPercentage = new System.Windows.Forms.Label();
             this.Help_btn = new System.Windows.Forms.Button();
+            this.ChangeSetting_btn = new System.Windows.Forms.Button();
             this.lbl_InPowerRelatedInformation = new System.Windows.Forms.Label();
             this.grpInPowerUpdateList = new System.Windows.Forms.GroupBox();
             this.linkToDownloadControlsSupportSpreasheet = new System.Windows.Forms.LinkLabel();
@@ -253,6 +254,16 @@ namespace UpdateMe
             this.Help_btn.UseVisualStyleBackColor = true;
             this.Help_btn.Click += new System.EventHandler(this.Help_btn_Click);
             // 
+            // ChangeSetting_btn
+            // 
+            this.ChangeSetting_btn.Location = new System.Drawing.Point(418, 566);
+            this.ChangeSetting_btn.Name = "ChangeSetting_btn";
+            this.ChangeSetting_btn.Size = new System.Drawing.Size(100, 34);
+            this.ChangeSetting_btn.TabIndex = 31;
+            this.ChangeSetting_btn.Text = "Change Setting";
+            this.ChangeSetting_btn.UseVisualStyleBackColor = true;
+            this.ChangeSetting_btn.Click += new System.EventHandler(this.ChangeSetting_btn_Click);
+            // 
             // lbl_InPowerRelatedInformation
             // 
             this.lbl_InPowerRelatedInformation.AutoSize = true;
@@ -325,6 +336,7 @@ namespace UpdateMe
             this.Controls.Add(this.grpInPowerUpdateList);
             this.Controls.Add(this.lbl_InPowerRelatedInformation);
             this.Controls.Add(this.Help_btn);
+            this.Controls.Add(this.ChangeSetting_btn);
             this.Controls.Add(this.lblProgressBarPercentage);
             this.Controls.Add(this.Lbl_progressBarInfo);
             this.Controls.Add(this.DownloadFilelist);
@@ -363,6 +375,7 @@ namespace UpdateMe
         private System.Windows.Forms.Label Lbl_progressBarInfo;
         private System.Windows.Forms.Label lblProgressBarPercentage;
         private System.Windows.Forms.Button Help_btn;
+        private System.Windows.Forms.Button ChangeSetting_btn;
         private System.Windows.Forms.Label lbl_InPowerRelatedInformation;
         private System.Windows.Forms.GroupBox grpInPowerUpdateList;
         private System.Windows.Forms.ListBox CLB_BroadcastList;
