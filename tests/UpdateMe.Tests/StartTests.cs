@@ -32,7 +32,7 @@ namespace UpdateMeTests
         public void Start_WithoutEntry_SaysNoApplicationFound()
         {
             Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\ETools", false);
-            Ui.Run(() => new UpdateMe.UpdateMe());
+            Ui.Run(() => new UpdateMe.UpdateMe(), "LaunchUpdateManagerFromMenu");
             Assert.Contains(Global_Class.E_Msg_FoundNoInPowerApp, Ui.Messages);
         }
     }

@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -34,6 +35,7 @@ namespace UpdateMeTests
 
         // Mono's WinForms posts to the thread that first used it, so every test runs on this one
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        static bool bStarted;
 
         static Ui()
         {
@@ -65,6 +67,14 @@ namespace UpdateMeTests
             {
                 work.Add(() =>
                 {
+                    if (!bStarted)
+                    {
+                        // the program's own window is made once, here, not in the middle of a test
+                        RuntimeHelpers.RunClassConstructor(typeof(UpdateMe.UpdateMe).TypeHandle);
+                        Get<System.Windows.Forms.Timer>(UpdateMe.UpdateMe.getInstance, "UMTimer").Stop();
+                        Messages.Clear();
+                        bStarted = true;
+                    }
                     try { body(); }
                     catch (Exception ex) { error = ex; }
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
