@@ -18,7 +18,7 @@ namespace UpdateMeTests
 {
     /// <summary>
     /// Runs a test as the program runs: from the program folder, with the host tool's registry
-    /// entry and the given command line, on a UI thread of its own. Answers message boxes and
+    /// entry and the given command line, on one UI thread. Answers message boxes and
     /// records their texts; hands other modal dialogs to Dialog.
     /// </summary>
     static class Ui
@@ -35,18 +35,35 @@ namespace UpdateMeTests
 
         // Mono's WinForms posts to the thread that first used it, so every test runs on this one
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
-        static bool bStarted;
 
         static Ui()
         {
+            // the program's own window is made once, first, not in the middle of a test
+            work.Add(() =>
+            {
+                RuntimeHelpers.RunClassConstructor(typeof(UpdateMe.UpdateMe).TypeHandle);
+                Get<System.Windows.Forms.Timer>(UpdateMe.UpdateMe.getInstance, "UMTimer").Stop();
+            });
             Thread thread = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
                 timer.Tick += (s, e) => AnswerDialogs();
                 timer.Start();
-                foreach (Action body in work.GetConsumingEnumerable())
-                    body();
+                foreach (Action item in work.GetConsumingEnumerable())
+                {
+                    item();
+                    Dialog = null;
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        form.Dispose();
+                    // Each Application.Exit leaves a quit message that ends the next message loop:
+                    // loops run until one ends by the message posted behind them.
+                    using (Form loop = new Form())
+                    {
+                        loop.Shown += (s, e) => loop.BeginInvoke((Action)(() => loop.DialogResult = DialogResult.OK));
+                        while (loop.ShowDialog() != DialogResult.OK) { }
+                    }
+                }
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
@@ -59,26 +76,15 @@ namespace UpdateMeTests
             // Application.StartupPath is the folder of the first command line argument
             mono_runtime_set_main_args(args.Length + 1, new[] { Path.Combine(Folder, "UpdateMe.exe") }.Concat(args).ToArray());
             Directory.SetCurrentDirectory(Folder);
-            Messages.Clear();
-            Answers.Clear();
-            Dialog = null;
             Exception error = null;
             using (ManualResetEvent done = new ManualResetEvent(false))
             {
                 work.Add(() =>
                 {
-                    if (!bStarted)
-                    {
-                        // the program's own window is made once, here, not in the middle of a test
-                        RuntimeHelpers.RunClassConstructor(typeof(UpdateMe.UpdateMe).TypeHandle);
-                        Get<System.Windows.Forms.Timer>(UpdateMe.UpdateMe.getInstance, "UMTimer").Stop();
-                        Messages.Clear();
-                        bStarted = true;
-                    }
+                    Messages.Clear();
+                    Answers.Clear();
                     try { body(); }
                     catch (Exception ex) { error = ex; }
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                        form.Dispose();
                     done.Set();
                 });
                 done.WaitOne();
@@ -110,7 +116,7 @@ namespace UpdateMeTests
             Stopwatch watch = Stopwatch.StartNew();
             while (!done())
             {
-                if (watch.Elapsed.TotalSeconds > 30) throw new TimeoutException(string.Join(" | ", Messages) + " modal=" + string.Join(",", Application.OpenForms.Cast<Form>().Where(f => f.Modal).Select(f => f.GetType().Name)) + " forms=" + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)));
+                if (watch.Elapsed.TotalSeconds > 30) throw new TimeoutException("messages: " + string.Join(" | ", Messages));
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
