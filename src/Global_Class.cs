@@ -30,10 +30,10 @@ namespace UpdateMe
         public static string m_UpdatorFileName = "UpdateInfo.txt";
 
         //Messages
-        public static string E_Msg_FoundNoInPowerApp = "No installed application was found on this machine. The update manager will close.";
-        public static string E_Msg_IssueWithDefautBrowser = "The default web browser could not be found.";
-        public static string E_Msg_IssueWithProxy = "The system proxy settings could not be applied.";
-        public static string W_Msg_IssueWithInternetConnection = "The update site could not be reached. Please check your internet connection and try again later.";
-        public static string I_Msg_UserCancel = "The operation was cancelled by the user.";
+        public const string E_Msg_FoundNoInPowerApp = "No installed application was found on this machine.";
+        public const string E_Msg_IssueWithDefautBrowser = "The default web browser could not be found.";
+        public const string E_Msg_IssueWithProxy = "The system proxy settings could not be applied.";
+        public const string W_Msg_IssueWithInternetConnection = "The update information could not be read from the update site, so please check the internet connection.";
+        public const string I_Msg_UserCancel = "The operation was cancelled by the user.";
     }
 }
