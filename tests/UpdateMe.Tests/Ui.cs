@@ -35,15 +35,10 @@ namespace UpdateMeTests
 
         // Mono's WinForms posts to the thread that first used it, so every test runs on this one
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        static bool bStarted;
 
         static Ui()
         {
-            // the program's own window is made once, first, not in the middle of a test
-            work.Add(() =>
-            {
-                RuntimeHelpers.RunClassConstructor(typeof(UpdateMe.UpdateMe).TypeHandle);
-                Get<System.Windows.Forms.Timer>(UpdateMe.UpdateMe.getInstance, "UMTimer").Stop();
-            });
             Thread thread = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
@@ -51,19 +46,7 @@ namespace UpdateMeTests
                 timer.Tick += (s, e) => AnswerDialogs();
                 timer.Start();
                 foreach (Action item in work.GetConsumingEnumerable())
-                {
                     item();
-                    Dialog = null;
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                        form.Dispose();
-                    // Each Application.Exit leaves a quit message that ends the next message loop:
-                    // loops run until one ends by the message posted behind them.
-                    using (Form loop = new Form())
-                    {
-                        loop.Shown += (s, e) => loop.BeginInvoke((Action)(() => loop.DialogResult = DialogResult.OK));
-                        while (loop.ShowDialog() != DialogResult.OK) { }
-                    }
-                }
             });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
@@ -73,24 +56,52 @@ namespace UpdateMeTests
         /// <summary>Runs body on the UI thread with the given command line.</summary>
         public static void Run(Action body, params string[] args)
         {
-            // Application.StartupPath is the folder of the first command line argument
-            mono_runtime_set_main_args(args.Length + 1, new[] { Path.Combine(Folder, "UpdateMe.exe") }.Concat(args).ToArray());
-            Directory.SetCurrentDirectory(Folder);
             Exception error = null;
             using (ManualResetEvent done = new ManualResetEvent(false))
             {
                 work.Add(() =>
                 {
-                    Messages.Clear();
-                    Answers.Clear();
-                    try { body(); }
+                    try
+                    {
+                        // Application.StartupPath is the folder of the first command line argument
+                        mono_runtime_set_main_args(args.Length + 1, new[] { Path.Combine(Folder, "UpdateMe.exe") }.Concat(args).ToArray());
+                        Directory.SetCurrentDirectory(Folder);
+                        if (!bStarted)
+                        {
+                            // the program's own window is made once, first, not in the middle of a test
+                            bStarted = true;
+                            RuntimeHelpers.RunClassConstructor(typeof(UpdateMe.UpdateMe).TypeHandle);
+                            Get<System.Windows.Forms.Timer>(UpdateMe.UpdateMe.getInstance, "UMTimer").Stop();
+                            EndQuitMessages();
+                        }
+                        Messages.Clear();
+                        Answers.Clear();
+                        body();
+                    }
                     catch (Exception ex) { error = ex; }
+                    Dialog = null;
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        form.Dispose();
+                    EndQuitMessages();
                     done.Set();
                 });
                 done.WaitOne();
             }
             if (error != null)
                 ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>
+        /// Each Application.Exit leaves a quit message that ends the next message loop: loops run
+        /// until one ends by the message posted behind them.
+        /// </summary>
+        static void EndQuitMessages()
+        {
+            using (Form loop = new Form())
+            {
+                loop.Shown += (s, e) => loop.BeginInvoke((Action)(() => loop.DialogResult = DialogResult.OK));
+                while (loop.ShowDialog() != DialogResult.OK) { }
+            }
         }
 
         static void AnswerDialogs()
