@@ -401,7 +401,7 @@ namespace UpdateMe
                         {
                             // Each ID is appended as its own line, which is the format
                             // checkUpdateIDAlreadyPresentInconfigFile reads back.
-                            System.IO.File.AppendAllText(Global_Class.m_ConfigFilename, string.Format("{0}{1}", updateInfo[0], Environment.NewLine));
+                            System.IO.File.AppendAllText(Application.StartupPath + "\\" + Global_Class.m_ConfigFilename, string.Format("{0}{1}", updateInfo[0], Environment.NewLine));
                         }
                     }
                 }
@@ -411,7 +411,7 @@ namespace UpdateMe
             {
                 if (!checkUpdateIDAlreadyPresentInconfigFile(ID))
                 {
-                    System.IO.File.AppendAllText(Global_Class.m_ConfigFilename, string.Format("{0}{1}", ID, Environment.NewLine));
+                    System.IO.File.AppendAllText(Application.StartupPath + "\\" + Global_Class.m_ConfigFilename, string.Format("{0}{1}", ID, Environment.NewLine));
                 }
             }
         }
@@ -595,6 +595,14 @@ namespace UpdateMe
         /// </summary>
         void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                // A failed file is removed, reported and counted like a skipped one, so it is not
+                // shown as downloaded.
+                File.Delete(fbd.SelectedPath + "\\" + Global_Class.m_versionFileName);
+                Global_Class.m_iAlreadyDownloadedFiles = Global_Class.m_iAlreadyDownloadedFiles + 1;
+                CommonMessageBox.showMsg("File: " + Global_Class.m_versionFileName + " could not be downloaded. " + e.Error.Message, MessageBoxIcon.Error);
+            }
             DownloadFile();
         }
 
@@ -853,15 +861,20 @@ namespace UpdateMe
             catch (Exception)
             {
                 Global_Class.m_bIsExceptionfound = true;
-                // The connection warning is not shown when the manager was started from tool
-                // startup.
-                if (!bIsUpdateManagerInitializedFromToolStartup)
+                // This runs on the worker's thread, so the message and the form are reached on
+                // the form's own thread.
+                this.Invoke((MethodInvoker)delegate
                 {
-                    CommonMessageBox.showMsg(Global_Class.W_Msg_IssueWithInternetConnection.ToString(), MessageBoxIcon.Asterisk);
-                }
+                    // The connection warning is not shown when the manager was started from tool
+                    // startup.
+                    if (!bIsUpdateManagerInitializedFromToolStartup)
+                    {
+                        CommonMessageBox.showMsg(Global_Class.W_Msg_IssueWithInternetConnection.ToString(), MessageBoxIcon.Asterisk);
+                    }
 
 
-                this.ActiveControl = null;
+                    this.ActiveControl = null;
+                });
 
                 return result;
             }
@@ -1187,6 +1200,11 @@ namespace UpdateMe
             {
                 MessageBox.Show("Download has been canceled.");
             }
+            else if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                this.Cursor = Cursors.Default;
+            }
             else
             {
                 // Excel is detected by its Excel.Application ProgID key under HKEY_CLASSES_ROOT.
@@ -1250,41 +1268,42 @@ namespace UpdateMe
                 return false;
             }
 
-            XmlTextReader reader = new XmlTextReader(UpdateMe.strConfigFile);
-
-            while (reader.Read())
+            using (XmlTextReader reader = new XmlTextReader(UpdateMe.strConfigFile))
             {
-                switch (reader.NodeType)
+                while (reader.Read())
                 {
-                    case XmlNodeType.Element: // start of element node
-                        // Only the first element with this name is checked. If it lacks the
-                        // attribute, the result is false without looking at later elements.
-                        if (reader.Name.Equals(strConfig_Node))
-                        {
-                            while (reader.MoveToNextAttribute())
+                    switch (reader.NodeType)
+                    {
+                        case XmlNodeType.Element: // start of element node
+                            // Only the first element with this name is checked. If it lacks the
+                            // attribute, the result is false without looking at later elements.
+                            if (reader.Name.Equals(strConfig_Node))
                             {
-                                if (reader.Name.Equals(strNode_Element))
+                                while (reader.MoveToNextAttribute())
                                 {
-                                    strNode_Value = reader.Value.ToString();
-                                    reader.Close();
-                                    return true;
+                                    if (reader.Name.Equals(strNode_Element))
+                                    {
+                                        strNode_Value = reader.Value.ToString();
+                                        reader.Close();
+                                        return true;
+                                    }
                                 }
+
+                                reader.Close();
+
+                                return false;
                             }
-
-                            reader.Close();
-
-                            return false;
-                        }
-                        break;
-                    case XmlNodeType.Text: // node's value, not used here
-                        break;
-                    case XmlNodeType.EndElement: // end of element node
-                        break;
+                            break;
+                        case XmlNodeType.Text: // node's value, not used here
+                            break;
+                        case XmlNodeType.EndElement: // end of element node
+                            break;
+                    }
                 }
-            }
 
-            reader.Close();
-            return false;
+                reader.Close();
+                return false;
+            }
         }
 
         private void linkToDownloadControlsSupportSpreasheet_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -1325,8 +1344,9 @@ namespace UpdateMe
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show("Directory creation process failed: {0}", ex.ToString());
+                        MessageBox.Show(string.Format("Directory creation process failed: {0}", ex.ToString()));
                         this.Cursor = Cursors.Default;
+                        return;
                     }
 
                     // Before triggering download operation

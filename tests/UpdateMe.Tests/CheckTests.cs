@@ -55,6 +55,8 @@ namespace UpdateMeTests
             File.Delete(Ui.Config);
             Ui.Run(() =>
             {
+                // the program may be started from another folder; its settings stay beside it
+                Directory.SetCurrentDirectory(Path.GetTempPath());
                 UpdateMe.UpdateMe window = Ui.Start();
                 Ignore(window, "CLB_BroadcastList", 1, "toolStripMenu_Ignore_Msg");
                 Ignore(window, "CLB_DownloadFiles", 3, "toolStripMenu_Ignore_Download");

@@ -79,7 +79,7 @@ namespace UpdateMeTests
         }
 
         [Fact]
-        public void Download_RefusesANameOutsideTheFolder_AndNeedsATickedFile()
+        public void Download_RefusesANameOutsideTheFolder_NeedsATickedFile_AndReportsAFailedFile()
         {
             string site = Ui.Site(rows, "sheet.csv");
             File.WriteAllText(Path.Combine(Path.GetDirectoryName(site), "x.zip"), "outside");
@@ -89,6 +89,13 @@ namespace UpdateMeTests
             Ui.Run(() =>
             {
                 UpdateMe.UpdateMe window = Ui.Start();
+                // patch93.zip is listed but not on the site
+                Download(window, folder, 0);
+                Assert.StartsWith("File: patch93.zip could not be downloaded.", Ui.Messages.Single());
+                Assert.False(File.Exists(Path.Combine(folder, "patch93.zip")));
+
+                Ui.Get<CheckedListBox>(window, "CLB_DownloadFiles").SetItemChecked(0, false);
+                Ui.Messages.Clear();
                 Download(window, folder, 2, 1);
                 Assert.Equal("File: ..\\x.zip has an invalid name and cannot be saved to the selected folder.", Ui.Messages.First());
                 Assert.False(File.Exists(Path.Combine(Path.GetDirectoryName(folder), "x.zip")));

@@ -1,6 +1,8 @@
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,7 +17,7 @@ namespace UpdateMeTests
         }
 
         [Fact]
-        public void SpreadsheetLink_NeedsTheSettingsFile_AndSaysWhenTheSiteIsUnavailable()
+        public void SpreadsheetLink_NeedsTheSettingsFile_AndSaysWhenTheSiteIsUnavailableOrTheDownloadFails()
         {
             string install = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(install);
@@ -36,6 +38,27 @@ namespace UpdateMeTests
                 Assert.True(Directory.Exists(Path.Combine(install, "InPower InCal Downloads")));
                 Assert.StartsWith("Access to WebIncal website is currently unavailable.", Ui.Messages.Single());
                 Assert.True(link.Enabled);
+
+                // a site that answers the check but fails the download itself
+                HttpListener site = new HttpListener();
+                site.Prefixes.Add("http://127.0.0.1:8766/");
+                site.Start();
+                new Thread(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        HttpListenerContext request = site.GetContext();
+                        request.Response.StatusCode = request.Request.HttpMethod == "HEAD" ? 200 : 500;
+                        request.Response.Close();
+                    }
+                }) { IsBackground = true }.Start();
+                window.GetType().GetField("strControl_Software_Release_Update_URL", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(window, "http://127.0.0.1:8766/downloadLatestCalFile.do");
+                Ui.Messages.Clear();
+                ClickLink(link);
+                Ui.Pump(() => link.Enabled);
+                site.Close();
+                Assert.Equal("The remote server returned an error: (500) Internal Server Error.", Ui.Messages.Single());
             }, "LaunchUpdateManagerFromMenu");
             File.Delete(settings);
         }
