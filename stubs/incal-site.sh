@@ -10,6 +10,9 @@ certs=$(mktemp -d)
 trap 'rm -rf "$certs"' EXIT
 openssl req -x509 -newkey rsa:2048 -nodes -days 2 -subj "/CN=incal.example" \
     -addext "subjectAltName=DNS:incal.example" -keyout "$certs/key.pem" -out "$certs/cert.pem" 2>/dev/null
+# a second sync: the first drops an earlier run's certificate from Mono's BTLS store together
+# with the new one, which has the same file name there
+cert-sync --user "$certs/cert.pem" >/dev/null
 cert-sync --user "$certs/cert.pem" >/dev/null
 cd "$stubs/incal"
 python3 - "$certs" <<'PY'
