@@ -43,7 +43,7 @@ namespace UpdateMeTests
                 HttpListener site = new HttpListener();
                 site.Prefixes.Add("http://127.0.0.1:8766/");
                 site.Start();
-                new Thread(() =>
+                Thread server = new Thread(() =>
                 {
                     for (int i = 0; i < 2; i++)
                     {
@@ -51,12 +51,14 @@ namespace UpdateMeTests
                         request.Response.StatusCode = request.Request.HttpMethod == "HEAD" ? 200 : 500;
                         request.Response.Close();
                     }
-                }) { IsBackground = true }.Start();
+                }) { IsBackground = true };
+                server.Start();
                 window.GetType().GetField("strControl_Software_Release_Update_URL", BindingFlags.NonPublic | BindingFlags.Instance)
                     .SetValue(window, "http://127.0.0.1:8766/downloadLatestCalFile.do");
                 Ui.Messages.Clear();
                 ClickLink(link);
                 Ui.Pump(() => link.Enabled);
+                server.Join(30000);
                 site.Close();
                 Assert.Equal("The remote server returned an error: (500) Internal Server Error.", Ui.Messages.Single());
             }, "LaunchUpdateManagerFromMenu");
