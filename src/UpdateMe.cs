@@ -274,12 +274,10 @@ namespace UpdateMe
                 if (fbd.ShowDialog() == DialogResult.OK)
                 {
 
-                    // The loop variable hides the static UpdateToShowinfo field; here it is just
-                    // one file name.
-                    foreach (string UpdateToShowinfo in downloadsoftwarelist)
+                    foreach (string strFileName in downloadsoftwarelist)
                     {
                         //Enqueue URLS which we have select by user
-                        _downloadUrls.Enqueue(UpdateToShowinfo);
+                        _downloadUrls.Enqueue(strFileName);
                     }
 
                     //Set user download file count
