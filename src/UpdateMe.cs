@@ -126,7 +126,7 @@ namespace UpdateMe
             //Get Product name
             if (Global_Class.m_toolname != null)
             {
-                lbl_InPowerRelatedInformation.Text = GetToolname(Global_Class.m_toolname.ToString());
+                lbl_InPowerRelatedInformation.Text = GetToolname(Global_Class.m_toolname);
             }
 
             if (Global_Class.m_Engtoolversion != null)
@@ -151,7 +151,7 @@ namespace UpdateMe
 
             // The title combines the application title and the update manager version, such as
             // "Title - V1.2".
-            this.Text = Global_Class.strApplication_Title.ToString() + " - V" + Global_Class.m_StrUpdateManagerVersion;
+            this.Text = Global_Class.strApplication_Title + " - V" + Global_Class.m_StrUpdateManagerVersion;
 
             if (lbl_InPowerRelatedInformation.Text.Equals(""))
             {
@@ -471,7 +471,7 @@ namespace UpdateMe
                             {
                                 // The remote address is the base URL with the file name appended,
                                 // so the base URL must end with a separator.
-                                client.DownloadFileAsync(new Uri(Global_Class.m_EtoolsWebURL.ToString() + Global_Class.m_versionFileName), strTargetPath);
+                                client.DownloadFileAsync(new Uri(Global_Class.m_EtoolsWebURL + Global_Class.m_versionFileName), strTargetPath);
                             }
                             else
                             {
@@ -496,7 +496,7 @@ namespace UpdateMe
                         }
                         else
                         {
-                            client.DownloadFileAsync(new Uri(Global_Class.m_EtoolsWebURL.ToString() + Global_Class.m_versionFileName), strTargetPath);
+                            client.DownloadFileAsync(new Uri(Global_Class.m_EtoolsWebURL + Global_Class.m_versionFileName), strTargetPath);
                         }
 
                     }
@@ -569,7 +569,7 @@ namespace UpdateMe
             double percentage = totalBytes > 0 ? bytesIn / totalBytes * 100 : 0;
             // The value is truncated, not rounded, so 99.9% shows 99 and the bar reaches 100 only
             // on the last byte.
-            prg_bar_download.Value = int.Parse(Math.Truncate(percentage).ToString());
+            prg_bar_download.Value = (int)Math.Truncate(percentage);
 
             Lbl_progressBarInfo.Text = Global_Class.m_versionFileName;
             lblProgressBarPercentage.Text = prg_bar_download.Value.ToString() + " % ";
@@ -613,7 +613,7 @@ namespace UpdateMe
             // give "25%".
             if (string.IsNullOrEmpty(Text))
                 Text = ((int)(((Double)(Target.Value - Target.Minimum)
-                    / (Double)(Target.Maximum - Target.Minimum)) * 100)).ToString() +
+                    / (Target.Maximum - Target.Minimum)) * 100)).ToString() +
                     "%";
 
             using (Graphics g = Target.CreateGraphics())
@@ -753,7 +753,7 @@ namespace UpdateMe
                 if (!Process_SystemProxy.CheckForSettings())
                 {
                     result = 0;
-                    throw new ArgumentException(Global_Class.E_Msg_IssueWithProxy.ToString());
+                    throw new ArgumentException(Global_Class.E_Msg_IssueWithProxy);
                 }
 
                 bgWrk_WebDownload.ReportProgress(40);
@@ -787,11 +787,11 @@ namespace UpdateMe
 
                         // "Issue" and "[FileSection]" are marker rows. They only set the
                         // notification text and are not listed.
-                        if (String.Equals(n[0].ToString(), "Issue", StringComparison.OrdinalIgnoreCase))
+                        if (String.Equals(n[0], "Issue", StringComparison.OrdinalIgnoreCase))
                         {
                             Global_Class.m_Notification = UpdateMe.updateInfoError;
                         }
-                        else if (String.Equals(n[0].ToString(), "[FileSection]", StringComparison.OrdinalIgnoreCase))
+                        else if (String.Equals(n[0], "[FileSection]", StringComparison.OrdinalIgnoreCase))
                         {
                             Global_Class.m_Notification = UpdateMe.updateCurrent;
                         }
@@ -802,24 +802,24 @@ namespace UpdateMe
                             downloadsoftwareIDlist.Add(n[0]);
 
                             //Add the broadcast and update message in list box
-                            if (n[1].ToString() != null)
+                            if (n[1] != null)
                             {
                                 // Tags are compared exactly, including the inner spaces, so
                                 // "<NEWSFLASH>" would not match.
-                                if (n[1].ToString() == "< NEWSFLASH > ")
+                                if (n[1] == "< NEWSFLASH > ")
                                 {
 
                                     strNodeValue = iBroadcastCount.ToString() + ":  " + n[2] + ": " + n[6] + Environment.NewLine;
                                     _lstBroadcastList.Add(strNodeValue);
-                                    _lstBroadcastID.Add(n[0].ToString());
+                                    _lstBroadcastID.Add(n[0]);
 
                                     iBroadcastCount++;
                                 }
 
-                                if (n[1].ToString() != null)
+                                if (n[1] != null)
                                 {
                                     //checks for CGD user update
-                                    if ((n[1].ToString() == "< UPDATE > " && !IsCGDUser()) || (n[1].ToString() == "< UPDATE_CGD > " && IsCGDUser()))
+                                    if ((n[1] == "< UPDATE > " && !IsCGDUser()) || (n[1] == "< UPDATE_CGD > " && IsCGDUser()))
                                     {
                                         // The update is ignored if is_cgd_user flag is false and the update does not contain <UPDATE>
                                         // The update is ignored if is_cgd_user flag is true and the update does not contain <UPDATE_CGD>
@@ -827,7 +827,7 @@ namespace UpdateMe
                                         _lstUpdateList.Add(strNodeValue);
                                         // Item2 holds the update's download file name; "" means
                                         // the update has no file.
-                                        _lstUpdateID.Add(new Tuple<string, string>(n[0].ToString(), n[7].ToString()));
+                                        _lstUpdateID.Add(new Tuple<string, string>(n[0], n[7]));
                                         iUpdateCount++;
 
                                     }
@@ -835,11 +835,11 @@ namespace UpdateMe
                                 // Any row with a file name becomes a download, whatever its tag.
                                 // _lstDownloadID and _items are added together so their indexes
                                 // stay aligned for the Ignore menu.
-                                if (n[7].ToString() != null)
+                                if (n[7] != null)
                                 {
-                                    if (n[7].ToString() != "")
+                                    if (n[7] != "")
                                     {
-                                        _lstDownloadID.Add(n[0].ToString());
+                                        _lstDownloadID.Add(n[0]);
                                         downloadsoftwarelist.Add(n[7]);
                                         _items.Add(n[7]);
                                     }
@@ -867,7 +867,7 @@ namespace UpdateMe
                     // startup.
                     if (!bIsUpdateManagerInitializedFromToolStartup)
                     {
-                        CommonMessageBox.showMsg(Global_Class.W_Msg_IssueWithInternetConnection.ToString(), MessageBoxIcon.Asterisk);
+                        CommonMessageBox.showMsg(Global_Class.W_Msg_IssueWithInternetConnection, MessageBoxIcon.Asterisk);
                     }
 
 
@@ -1206,7 +1206,7 @@ namespace UpdateMe
             else
             {
                 // Excel is detected by its Excel.Application ProgID key under HKEY_CLASSES_ROOT.
-                if ((Registry.ClassesRoot.OpenSubKey("Excel.Application") != null ? 1 : 0) != 0)
+                if (Registry.ClassesRoot.OpenSubKey("Excel.Application") != null)
                 {
                     // Launches InCal download Path file name using Windows Excel App
                     Process.Start(strInCal_FileDownloadPath + @"\InPower InCal Downloads\" + strControlSoftwareUpdateFileName);
@@ -1281,7 +1281,7 @@ namespace UpdateMe
                                 {
                                     if (reader.Name.Equals(strNode_Element))
                                     {
-                                        strNode_Value = reader.Value.ToString();
+                                        strNode_Value = reader.Value;
                                         reader.Close();
                                         return true;
                                     }
@@ -1342,7 +1342,7 @@ namespace UpdateMe
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(string.Format("Directory creation process failed: {0}", ex.ToString()));
+                        MessageBox.Show(string.Format("Directory creation process failed: {0}", ex));
                         this.Cursor = Cursors.Default;
                         return;
                     }
