@@ -1039,7 +1039,7 @@ namespace UpdateMe
             {
                 string filename = "InPower Update Manager User Guide.pdf";
 
-                string browser = GetSystemDefaultBrowser();
+                GetSystemDefaultBrowser();
                 // The guide is opened by the relative file name through its file association, so
                 // the current directory has to contain it.
                 Process.Start(filename);
