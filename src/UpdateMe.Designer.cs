@@ -352,7 +352,7 @@ namespace UpdateMe
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "InPower Update Manager";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.UpdateMe_FormClosed);
-            this.Load += new System.EventHandler(this.UpdateMe_Load_1);
+            this.Load += new System.EventHandler(this.UpdateMe_Load);
             this.Menu_Ignore_Msg.ResumeLayout(false);
             this.Menu_Ignore_Download.ResumeLayout(false);
             this.Menu_Ignore_Update.ResumeLayout(false);
@@ -393,7 +393,7 @@ namespace UpdateMe
         System.Windows.Forms.Timer timer;
     }
 
-    #region Progessbar Text show
+    #region Progressbar Text show
 
     public partial class UpdateMe
     {

@@ -102,7 +102,7 @@ namespace UpdateMe
             // All other messages, and the stop message too, still go to the base handler.
             base.WndProc(ref message);
         }
-        #region UpdateMe_InitializxeComponent
+        #region UpdateMe_InitializeComponent
 
         /// <summary>
         /// This runs while the static singleton field is initialised, so it runs once per process,
@@ -714,7 +714,7 @@ namespace UpdateMe
 
         }
 
-        private void UpdateMe_Load_1(object sender, EventArgs e)
+        private void UpdateMe_Load(object sender, EventArgs e)
         {
             prg_bar_download.Visible = false;
 
