@@ -176,9 +176,9 @@ namespace UpdateMe
             //to fix defect,update manager closes after 1min when InPower Pro is launched as Standalone App
             if (cmdArgs.Length != 0)
             {
-                foreach (string n in cmdArgs)
+                foreach (string arg in cmdArgs)
                 {
-                    // The test covers all arguments, not n. The first pass decides, and later
+                    // The test covers all arguments, not arg. The first pass decides, and later
                     // passes only stop an already disposed timer.
                     if (cmdArgs.Contains("LaunchUpdateManagerFromMenu") || Global_Class.bTimerFlag)
                     {
@@ -782,16 +782,16 @@ namespace UpdateMe
                     string strNodeValue = "";
 
 
-                    foreach (string[] n in UpdateToShowinfo)
+                    foreach (string[] row in UpdateToShowinfo)
                     {
 
                         // "Issue" and "[FileSection]" are marker rows. They only set the
                         // notification text and are not listed.
-                        if (String.Equals(n[0], "Issue", StringComparison.OrdinalIgnoreCase))
+                        if (String.Equals(row[0], "Issue", StringComparison.OrdinalIgnoreCase))
                         {
                             Global_Class.m_Notification = UpdateMe.updateInfoError;
                         }
-                        else if (String.Equals(n[0], "[FileSection]", StringComparison.OrdinalIgnoreCase))
+                        else if (String.Equals(row[0], "[FileSection]", StringComparison.OrdinalIgnoreCase))
                         {
                             Global_Class.m_Notification = UpdateMe.updateCurrent;
                         }
@@ -799,35 +799,35 @@ namespace UpdateMe
                         {
 
                             //Add ID in string
-                            downloadsoftwareIDlist.Add(n[0]);
+                            downloadsoftwareIDlist.Add(row[0]);
 
                             //Add the broadcast and update message in list box
-                            if (n[1] != null)
+                            if (row[1] != null)
                             {
                                 // Tags are compared exactly, including the inner spaces, so
                                 // "<NEWSFLASH>" would not match.
-                                if (n[1] == "< NEWSFLASH > ")
+                                if (row[1] == "< NEWSFLASH > ")
                                 {
 
-                                    strNodeValue = iBroadcastCount.ToString() + ":  " + n[2] + ": " + n[6] + Environment.NewLine;
+                                    strNodeValue = iBroadcastCount.ToString() + ":  " + row[2] + ": " + row[6] + Environment.NewLine;
                                     _lstBroadcastList.Add(strNodeValue);
-                                    _lstBroadcastID.Add(n[0]);
+                                    _lstBroadcastID.Add(row[0]);
 
                                     iBroadcastCount++;
                                 }
 
-                                if (n[1] != null)
+                                if (row[1] != null)
                                 {
                                     //checks for CGD user update
-                                    if ((n[1] == "< UPDATE > " && !IsCGDUser()) || (n[1] == "< UPDATE_CGD > " && IsCGDUser()))
+                                    if ((row[1] == "< UPDATE > " && !IsCGDUser()) || (row[1] == "< UPDATE_CGD > " && IsCGDUser()))
                                     {
                                         // The update is ignored if is_cgd_user flag is false and the update does not contain <UPDATE>
                                         // The update is ignored if is_cgd_user flag is true and the update does not contain <UPDATE_CGD>
-                                        strNodeValue = iUpdateCount.ToString(CultureInfo.CurrentCulture) + ":  " + n[2] + ": " + n[6] + Environment.NewLine;
+                                        strNodeValue = iUpdateCount.ToString(CultureInfo.CurrentCulture) + ":  " + row[2] + ": " + row[6] + Environment.NewLine;
                                         _lstUpdateList.Add(strNodeValue);
                                         // Item2 holds the update's download file name; "" means
                                         // the update has no file.
-                                        _lstUpdateID.Add(new Tuple<string, string>(n[0], n[7]));
+                                        _lstUpdateID.Add(new Tuple<string, string>(row[0], row[7]));
                                         iUpdateCount++;
 
                                     }
@@ -835,13 +835,13 @@ namespace UpdateMe
                                 // Any row with a file name becomes a download, whatever its tag.
                                 // _lstDownloadID and _items are added together so their indexes
                                 // stay aligned for the Ignore menu.
-                                if (n[7] != null)
+                                if (row[7] != null)
                                 {
-                                    if (n[7] != "")
+                                    if (row[7] != "")
                                     {
-                                        _lstDownloadID.Add(n[0]);
-                                        downloadsoftwarelist.Add(n[7]);
-                                        _items.Add(n[7]);
+                                        _lstDownloadID.Add(row[0]);
+                                        downloadsoftwarelist.Add(row[7]);
+                                        _items.Add(row[7]);
                                     }
                                 }
                             }
