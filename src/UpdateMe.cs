@@ -1185,7 +1185,7 @@ namespace UpdateMe
 
         /// <summary>
         /// Fires when app completes download completes.
-        /// Display the downloaded Update XCLS file.
+        /// Display the downloaded Update XLSX file.
         /// 
         /// </summary>
         /// <param name="sender"></param>
